@@ -1,0 +1,36 @@
+using UnityEngine;
+
+/// <summary>
+/// Polish button: on press puts its sprite on t1 and sets the flag gp_4 reads.
+/// </summary>
+public class nail_Polish_Click_Tool : MonoBehaviour {
+		public Sprite tatoo;
+		public GameObject t1;
+		public static int Nail_Polish_Clik;
+	// Use this for initialization
+	void Start ()
+		{
+		if (PlayerPrefs.GetInt ("SoundPref") == 0) {
+				Debug.Log ("hello");
+				audio.Play ();
+						}		
+		}	
+		void OnMouseOver()
+		{
+				Debug.Log ("tatoo");
+				gameObject.animation.Play();
+		}
+		void OnMouseUp()
+		{
+              
+		}
+		void OnMouseDown()
+		{
+				t1.renderer.enabled=true;
+				t1.GetComponent<SpriteRenderer>().sprite = tatoo;
+				t1.audio.Play();
+				Nail_Polish_Clik =1;
+              
+		}
+	
+}

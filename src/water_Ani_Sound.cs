@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class water_Ani_Sound : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	audio.Play();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
