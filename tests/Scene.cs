@@ -14,6 +14,7 @@ public abstract class Scene
 		PlayerPrefs.DeleteAll();
 		GoogleIAB.testSetPaid();
 		Screen.showCursor = true;
+		Input.mousePosition = new Vector3();
 		var flags = typeof(gp3).Assembly.GetTypes().SelectMany(t => t.GetFields(BindingFlags.Public | BindingFlags.Static));
 		foreach (var f in flags.Where(f => f.FieldType == typeof(int) && !f.IsLiteral))
 			f.SetValue(null, 0);
