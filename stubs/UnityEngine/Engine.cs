@@ -222,9 +222,11 @@ namespace UnityEngine
 			return Engine.objects.FirstOrDefault(g => g.activeSelf && g.name == name);
 		}
 
-		/// <summary>Calls the method, private or not, on each behaviour of the object.</summary>
+		/// <summary>Calls the method, private or not, on each behaviour of the object, while it is active.</summary>
 		public void SendMessage(string methodName, object value = null)
 		{
+			if (!activeSelf)
+				return;
 			foreach (var c in components.ToList())
 				Engine.Call(c, methodName, value);
 		}
