@@ -25,6 +25,23 @@ public class MainMenuTests : Scene
 	}
 
 	[Fact]
+	public void StartWithAdsRemovedHidesTheButtonShowsNoAdAndLetsPlayLoadSelection()
+	{
+		PlayerPrefs.SetInt("showAds", 1);
+		var menu = Add<MainMenu>();
+		var remove = Obj("RemoveAds").AddComponent<RemoveAds>();
+		remove.removeAds = menu.removeAds = remove.gameObject;
+		Engine.Frame(0);
+		Assert.False(remove.gameObject.activeSelf);
+		Assert.DoesNotContain("AdNetworkID_Android.showLeadBoltInterstitial", Engine.Asked);
+		Assert.Equal(1, MainMenu.ExitInt);
+		Assert.False(menu.exit.activeSelf);
+		Click(Add<PlayBtn>());
+		Engine.Frame(0);
+		Assert.Equal("CharacterSelection", Level);
+	}
+
+	[Fact]
 	public void MusicTogglesSaveThePreferenceAndSwitchTheBackgroundMusic()
 	{
 		var off = Add<MusicBtn>();

@@ -85,14 +85,23 @@ namespace UnityEngine
 				Remove(child.gameObject);
 		}
 
-		/// <summary>Calls a behaviour's message method, private or not, with the argument where it takes one.</summary>
+		/// <summary>Calls a behaviour's message method, private or not, with the argument where it takes one.
+		/// As the engine does, an exception it throws is logged and the caller goes on.</summary>
 		internal static void Call(Component c, string method, object arg = null)
 		{
 			if (!(c is Behaviour))
 				return;
 			var m = c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (m != null)
+			if (m == null)
+				return;
+			try
+			{
 				m.Invoke(c, BindingFlags.DoNotWrapExceptions, null, m.GetParameters().Length == 0 ? null : new[] { arg }, null);
+			}
+			catch (Exception e)
+			{
+				Debug.Log(e);
+			}
 		}
 	}
 
