@@ -47,6 +47,7 @@ public class HairCollision : MonoBehaviour {
 				gameObject.animation.Play ();
 				// Cleared so the animation plays once per touch.
 				Hair_Animation_Chek=0;
+				seconds=2;
 
 
 				}

@@ -44,6 +44,7 @@ public class HairCollision3 : MonoBehaviour {
 				gameObject.animation.Play ();
 				// Cleared so the animation plays once per touch.
 				Hair_Animation_Chek=0;
+				seconds=2;
 				
 				
 			}

@@ -12,8 +12,9 @@ public class nail_Decor_Tool : MonoBehaviour {
 
 	void OnMouseDown () 
 	{
-		// Plays regardless of the sound preference, unlike the other tools.
-		audio.Play ();
+		if (PlayerPrefs.GetInt ("SoundPref") == 0) {
+			audio.Play ();
+		}
 		obj1.transform.position = obj2.transform.position;
 	}
 	

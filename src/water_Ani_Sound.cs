@@ -4,6 +4,7 @@ public class water_Ani_Sound : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
+	if(PlayerPrefs.GetInt("SoundPref") == 0)
 	audio.Play();
 	}
 	
