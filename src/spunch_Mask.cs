@@ -87,7 +87,7 @@ public class Spunch_Mask : MonoBehaviour {
 					{
 						if( curPosition.y < _smask.GetBounds().max.y)
 						{
-							GameObject pefObject = Instantiate(pef,new Vector3((float)(curPosition.x),(float)(curPosition.y),(float)(0)),Quaternion.identity) as GameObject;
+							GameObject pefObject = Instantiate(pef,new Vector3(curPosition.x,curPosition.y,0),Quaternion.identity) as GameObject;
 							// Parented under MaskObject so destroyChilds can clear every stamp.
 							pefObject.transform.parent = GameObject.Find("MaskObject").transform;
 						}
