@@ -129,20 +129,18 @@ public class gp3 : MonoBehaviour {
 						}
 				}
 		
-				{
-						// All three hairs in the tray: tray, hairs and tweezer slide left every
-						// frame, so speed depends on frame rate.
-						if (trayCollision.total_hair_chek1 == 1 && trayCollision.total_hair_chek2 == 1 && trayCollision.total_hair_chek3 == 1) {
+				// All three hairs in the tray: tray, hairs and tweezer slide left every
+				// frame, so speed depends on frame rate.
+				if (trayCollision.total_hair_chek1 == 1 && trayCollision.total_hair_chek2 == 1 && trayCollision.total_hair_chek3 == 1) {
 			
-								// The tweezer moves twice as fast as the tray and hairs, 0.08
-								// against 0.04 units per frame.
-								Hair_Tray.transform.Translate (-0.04f, 0, 0);
-								hairs.transform.Translate (-0.04f, 0, 0);
-								twizer.transform.Translate (-0.08f, 0, 0);
-								if (trayCollision.tray_colided == 1) {
-										nail_brush_arow.SetActive (true);
-										Nail_Scruber.SetActive (true);
-								}
+						// The tweezer moves twice as fast as the tray and hairs, 0.08
+						// against 0.04 units per frame.
+						Hair_Tray.transform.Translate (-0.04f, 0, 0);
+						hairs.transform.Translate (-0.04f, 0, 0);
+						twizer.transform.Translate (-0.08f, 0, 0);
+						if (trayCollision.tray_colided == 1) {
+								nail_brush_arow.SetActive (true);
+								Nail_Scruber.SetActive (true);
 						}
 				}
 		
