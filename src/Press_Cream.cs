@@ -5,7 +5,7 @@ public GameObject creamAnimation;
 public GameObject cream_Spunch;
 public GameObject cream_sound;
 
-float sceonds = 5;
+float seconds = 5;
 
 	void OnMouseDown () {
 
@@ -26,11 +26,11 @@ float sceonds = 5;
 		// The timer needs both flags but not a press. From 5 seconds on, obj1 moves onto obj2
 		// every frame.
 		if(CreamTool.creamChek==1 && cream_chek_Script.cream_chek2==1){
-		sceonds -=1*Time.deltaTime;
+		seconds -=1*Time.deltaTime;
 
-		if(sceonds<=0){
+		if(seconds<=0){
 				Debug.Log ("P");
-					Debug.Log (sceonds);
+					Debug.Log (seconds);
 				obj1.transform.position=obj2.transform.position;
 				cream_Spunch.SetActive (true);
 			
